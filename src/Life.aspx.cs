@@ -1,0 +1,138 @@
+using System;
+using TuanStu.Model;
+using TuanStu.Web;
+
+    public partial class Life : System.Web.UI.Page
+    {
+        /// <summary>
+        /// ShopDetail1控件。
+        /// </summary>
+        /// <remarks>
+        /// 自动生成的字段。
+        /// 要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+        /// </remarks>
+        protected global::Controls_ShopDetail ShopDetail1;
+
+        /// <summary>
+        /// ShopAdvert控件。
+        /// </summary>
+        /// <remarks>
+        /// 自动生成的字段。
+        /// 要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+        /// </remarks>
+        protected global::Controls_ShopAdvert ShopAdvert;
+
+        /// <summary>
+        /// LifeList控件。
+        /// </summary>
+        /// <remarks>
+        /// 自动生成的字段。
+        /// 要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+        /// </remarks>
+        protected global::Controls_LifeList LifeList;
+
+        /// <summary>
+        /// Comment控件。
+        /// </summary>
+        /// <remarks>
+        /// 自动生成的字段。
+        /// 要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+        /// </remarks>
+        protected global::Controls_CommentbyItem Comment;
+
+        /// <summary>
+        /// SharePanel控件。
+        /// </summary>
+        /// <remarks>
+        /// 自动生成的字段。
+        /// 要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+        /// </remarks>
+        protected global::Controls_SharePanel SharePanel;
+
+        /// <summary>
+        /// CouponPanel控件。
+        /// </summary>
+        /// <remarks>
+        /// 自动生成的字段。
+        /// 要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+        /// </remarks>
+        protected global::Controls_CouponPanel CouponPanel;
+
+        /// <summary>
+        /// ShoppingCart控件。
+        /// </summary>
+        /// <remarks>
+        /// 自动生成的字段。
+        /// 要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+        /// </remarks>
+        protected global::Controls_ShoppingCart ShoppingCart;
+
+        protected new ProfileCommon Profile {
+            get {
+                return ((ProfileCommon)(this.Context.Profile));
+            }
+        }
+
+        protected new global::ASP.global_asax ApplicationInstance {
+            get {
+                return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+            }
+        }
+
+        /// <summary>
+        /// Validate runs first so a bad or mismatched id goes to the error page before
+        /// RoomsDataBind parses id again without a guard.
+        /// </summary>
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                Validate();
+                RoomsDataBind();
+            }
+        }
+
+        /// <summary>
+        /// Hides Page.Validate, so code that calls Validate through a Page reference reaches the
+        /// base method, not this one. A missing id, a non-numeric id, no shop or a wrong type all
+        /// end in the error redirect.
+        /// </summary>
+        public void Validate()
+        {
+            try
+            {
+                int itemId = int.Parse(Request.QueryString["id"].ToString().Trim());
+                ShopInfo shop = new TuanStu.BLL.Shop().GetShop(itemId);
+                this.CouponPanel.CouponUrl = shop.CouponUrl;
+                // Type 4 is "Life" in the listing pages' shopFlagName.
+                if (shop.ShopTypeId != 4)
+                {
+                    // Thrown only to share the catch block's redirect path.
+                    throw new Exception();
+                }
+            }
+            catch
+            {
+                WebUtility.ReDirectToErrorOperate(this.Context);
+            }
+        }
+
+        public void RoomsDataBind()
+        {
+            // A missing id throws here.
+            int shopId = int.Parse(Request.QueryString["id"].Trim());
+            TuanStu.BLL.Item itemBLL = new TuanStu.BLL.Item();
+            System.Collections.Generic.IList<ItemInfo> shops = itemBLL.GetItemsByShop(shopId);
+            System.Collections.Generic.List<ItemInfo> allShops = new System.Collections.Generic.List<ItemInfo>();
+            foreach (ItemInfo it in shops)
+            {
+                // Only items with Status true are listed.
+                if (it.Status)
+                {
+                    allShops.Add(it);
+
+                }
+            }
+            this.LifeList.DataSource = allShops;
+        }
+    }
