@@ -144,7 +144,7 @@ protected void HotelsRepeater_ItemDataBound(object sender, RepeaterItemEventArgs
         // Bar width in pixels scales with the score: 4 gives 4 / 5 * 115 = 92, and 5 fills all
         // 115.
         float startWidth = itemScore / 5 * 115;
-        starLabel.Width = Unit.Parse(startWidth.ToString());
+        starLabel.Width = Unit.Parse(startWidth.ToString("0"));
         // Shows at most one decimal: 3.46 appears as "3.5星" and 4.0 as "4星".
         scoreLabel.Text = string.Format("{0}星", itemScore.ToString("0.#"));
     }

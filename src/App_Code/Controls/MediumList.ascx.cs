@@ -1,0 +1,6 @@
+/// <summary>
+/// Medium.aspx's services, without cart buttons.
+/// </summary>
+public partial class Controls_MediumList : TuanStu.Web.ItemListHost
+{
+}

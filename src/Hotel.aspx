@@ -1,0 +1,9 @@
+<%@ Page Title="住宿" Language="C#" MasterPageFile="~/Site_Mobile.Master" Inherits="Hotel" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <uc:ShopDetail ID="ShopDetail" runat="server" />
+    <uc:CouponPanel ID="CouponPanel" runat="server" />
+    <uc:ShopAdvert ID="ShopAdvert" runat="server" />
+    <uc:RoomList ID="RoomList" runat="server" />
+    <uc:CommentbyItem ID="Comment" runat="server" commentType="shop" />
+    <uc:SharePanel ID="SharePanel" runat="server" />
+</asp:Content>

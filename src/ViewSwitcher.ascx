@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="ViewSwitcher" %>
+当前：手机版
