@@ -2,7 +2,7 @@
 <asp:Content ContentPlaceHolderID="FeaturedContent" runat="server">
     <asp:PlaceHolder ID="PlaceHolder1" runat="server">
         <asp:Repeater ID="RepAdvertList" runat="server" OnItemDataBound="RepAdvertList_ItemDataBound">
-            <ItemTemplate><asp:HyperLink ID="LINK_TO" runat="server" ImageUrl='<%# Eval("Image") %>' Text='<%# Eval("ShopName") %>' /></ItemTemplate>
+            <ItemTemplate><asp:HyperLink ID="LINK_TO" runat="server" CssClass="ad" ImageUrl='<%# Eval("Image") %>' Text='<%# Eval("ShopName") %>' /></ItemTemplate>
         </asp:Repeater>
     </asp:PlaceHolder>
 </asp:Content>
