@@ -27,12 +27,12 @@ using TuanStu.Web;
         protected void Page_Load(object sender, EventArgs e)
         {
             string buysuccess = WebUtility.GetCookies(Context, "buysuccess");
-            string r_url = WebUtility.GetCookies(Context, "returnUrl");
+            string returnUrl = WebUtility.GetCookies(Context, "returnUrl");
             // The cookie value becomes the link only if IsLocalUrl accepts it. Otherwise the link
             // keeps its markup target.
-            if (!string.IsNullOrEmpty(r_url) && IsLocalUrl(r_url))
+            if (!string.IsNullOrEmpty(returnUrl) && IsLocalUrl(returnUrl))
             {
-                this.backtoshoppage.NavigateUrl = r_url;
+                this.backtoshoppage.NavigateUrl = returnUrl;
             }
 
             if (!string.IsNullOrEmpty(buysuccess) && buysuccess == "success")

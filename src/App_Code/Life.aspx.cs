@@ -101,8 +101,8 @@ using TuanStu.Web;
         {
             try
             {
-                int itemId = int.Parse(Request.QueryString["id"].ToString().Trim());
-                ShopInfo shop = new TuanStu.BLL.Shop().GetShop(itemId);
+                int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+                ShopInfo shop = new TuanStu.BLL.Shop().GetShop(shopId);
                 this.CouponPanel.CouponUrl = shop.CouponUrl;
                 // Type 4 is "Life" in the listing pages' shopFlagName.
                 if (shop.ShopTypeId != 4)
@@ -122,17 +122,17 @@ using TuanStu.Web;
             // A missing id throws here.
             int shopId = int.Parse(Request.QueryString["id"].Trim());
             TuanStu.BLL.Item itemBLL = new TuanStu.BLL.Item();
-            System.Collections.Generic.IList<ItemInfo> shops = itemBLL.GetItemsByShop(shopId);
-            System.Collections.Generic.List<ItemInfo> allShops = new System.Collections.Generic.List<ItemInfo>();
-            foreach (ItemInfo it in shops)
+            System.Collections.Generic.IList<ItemInfo> items = itemBLL.GetItemsByShop(shopId);
+            System.Collections.Generic.List<ItemInfo> listedItems = new System.Collections.Generic.List<ItemInfo>();
+            foreach (ItemInfo item in items)
             {
                 // Only items with Status true are listed.
-                if (it.Status)
+                if (item.Status)
                 {
-                    allShops.Add(it);
+                    listedItems.Add(item);
 
                 }
             }
-            this.LifeList.DataSource = allShops;
+            this.LifeList.DataSource = listedItems;
         }
     }

@@ -89,8 +89,8 @@ public void Validate()
 {
     try
     {
-        int itemId = int.Parse(Request.QueryString["id"].ToString().Trim());
-        ShopInfo shop = new TuanStu.BLL.Shop().GetShop(itemId);
+        int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+        ShopInfo shop = new TuanStu.BLL.Shop().GetShop(shopId);
         this.CouponPanel.CouponUrl = shop.CouponUrl;
         // Type 3 is "Medium" in the listing pages' shopFlagName.
         if (shop.ShopTypeId != 3)
@@ -109,18 +109,18 @@ public void RoomsDataBind()
 {
     int shopId = int.Parse(Request.QueryString["id"].Trim());
     TuanStu.BLL.Item itemBLL = new TuanStu.BLL.Item();
-    System.Collections.Generic.IList<ItemInfo> shops = itemBLL.GetItemsByShop(shopId);
-    System.Collections.Generic.List<ItemInfo> allShops = new System.Collections.Generic.List<ItemInfo>();
-    foreach (ItemInfo it in shops)
+    System.Collections.Generic.IList<ItemInfo> items = itemBLL.GetItemsByShop(shopId);
+    System.Collections.Generic.List<ItemInfo> listedItems = new System.Collections.Generic.List<ItemInfo>();
+    foreach (ItemInfo item in items)
     {
         // Only items with Status true are listed.
-        if (it.Status)
+        if (item.Status)
         {
-            allShops.Add(it);
+            listedItems.Add(item);
 
         }
     }
-    this.MediumList.DataSource = allShops;
+    this.MediumList.DataSource = listedItems;
 
 }
   }

@@ -117,20 +117,20 @@ private void HotelDataBind()
     }
     // Type 3 is "Medium" in shopFlagName, and it is the only type Medium.aspx accepts.
     IList<ShopInfo> shops = shop.GetShopByServiceAreaAndType(schoolId, 3);
-    List<ShopInfo> shops2 = new List<ShopInfo>();
-    foreach (ShopInfo item in shops)
+    List<ShopInfo> enabledShops = new List<ShopInfo>();
+    foreach (ShopInfo shopInfo in shops)
     {
-        if (item.Enable == true)
+        if (shopInfo.Enable == true)
         {
-            shops2.Add(item);
+            enabledShops.Add(shopInfo);
         }
     }
     // With no enabled shop the repeater is not bound and PanelItemIsNull keeps the visibility set
     // in markup.
-    if (shops2.Count > 0)
+    if (enabledShops.Count > 0)
     {
         PanelItemIsNull.Visible = false;
-        this.HotelsRepeater.DataSource = shops2;
+        this.HotelsRepeater.DataSource = enabledShops;
         this.HotelsRepeater.DataBind();
     }
 }
@@ -150,8 +150,8 @@ if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.Alte
         itemScore = comment.GetAvgScore(shop.ShopId, "shop");
         // Bar width in pixels scales with the score: 4 gives 4 / 5 * 115 = 92, and 5 fills all
         // 115.
-        float startWidth = itemScore/5 * 115;
-        starLabel.Width = Unit.Parse(startWidth.ToString("0"));
+        float starWidth = itemScore/5 * 115;
+        starLabel.Width = Unit.Parse(starWidth.ToString("0"));
         // Shows at most one decimal: 3.46 appears as "3.5星" and 4.0 as "4星".
         scoreLabel.Text = string.Format("{0}星", itemScore.ToString("0.#"));
     }

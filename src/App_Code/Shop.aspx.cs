@@ -94,8 +94,8 @@ using TuanStu.Web;
         {
             // A missing id throws NullReferenceException here. That and any parse or lookup
             // failure go to the error page, and return skips the setup below.
-            int itemId = int.Parse(Request.QueryString["id"].ToString().Trim());
-            ShopInfo shop = this.shop.GetShop(itemId);
+            int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+            ShopInfo shop = this.shop.GetShop(shopId);
             this.CouponPanel.CouponUrl = shop.CouponUrl;
             // Types 1 and 2 both map to "Shop" in the listing pages' shopFlagName.
             if (shop.ShopTypeId != 1&&shop.ShopTypeId!=2)
