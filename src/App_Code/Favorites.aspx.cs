@@ -51,7 +51,7 @@ using System.Xml.Linq;
         private void RepDataBind()
         {
             // An empty list leaves the repeater unbound and shows LabelEmptyTip instead.
-            ICollection<TuanStu.Model.FavoriteInfo> items = (this.Profile).FavoriteList.FavoriteItems;
+            ICollection<TuanStu.Model.FavoriteInfo> items = this.Profile.FavoriteList.FavoriteItems;
             if (items.Count > 0)
             {
                 this.RepFavoriteList.DataSource = items;
@@ -69,10 +69,8 @@ using System.Xml.Linq;
             // CommandArgument must be an integer id, or int.Parse throws FormatException.
             int id = int.Parse(e.CommandArgument.ToString());
 
-            string strCmd = e.CommandName.ToString();
-
             // Only "Del" changes the list. Other command names still save and reload.
-            switch (strCmd)
+            switch (e.CommandName)
             {
                 case "Del":
                     this.Profile.FavoriteList.Remove(id);

@@ -101,7 +101,7 @@ using TuanStu.Web;
         {
             try
             {
-                int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+                int shopId = int.Parse(Request.QueryString["id"].Trim());
                 ShopInfo shop = new TuanStu.BLL.Shop().GetShop(shopId);
                 this.CouponPanel.CouponUrl = shop.CouponUrl;
                 // Type 4 is "Life" in the listing pages' shopFlagName.

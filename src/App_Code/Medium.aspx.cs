@@ -89,7 +89,7 @@ public void Validate()
 {
     try
     {
-        int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+        int shopId = int.Parse(Request.QueryString["id"].Trim());
         ShopInfo shop = new TuanStu.BLL.Shop().GetShop(shopId);
         this.CouponPanel.CouponUrl = shop.CouponUrl;
         // Type 3 is "Medium" in the listing pages' shopFlagName.

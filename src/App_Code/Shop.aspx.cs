@@ -94,7 +94,7 @@ using TuanStu.Web;
         {
             // A missing id throws NullReferenceException here. That and any parse or lookup
             // failure go to the error page, and return skips the setup below.
-            int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+            int shopId = int.Parse(Request.QueryString["id"].Trim());
             ShopInfo shop = this.shop.GetShop(shopId);
             this.CouponPanel.CouponUrl = shop.CouponUrl;
             // Types 1 and 2 both map to "Shop" in the listing pages' shopFlagName.
