@@ -81,7 +81,7 @@ private void AdvertDataBind()
         advert = new TuanStu.BLL.Advertisement();
     
     // Same arguments as the other listing pages.
-    this.RepAdvertList.DataSource = advert.GetAdvertisementsByPriority(10, 10, 6, false);
+    this.RepAdvertList.DataSource = advert.GetAdvertisementsByPriority(10, 10, shopFlagName.Length, false);
     this.RepAdvertList.DataBind();
 }
 

@@ -97,7 +97,7 @@ private void AdvertDataBind()
         advert = new TuanStu.BLL.Advertisement();
 
     // Same arguments as the other listing pages, so they show the same ad selection.
-    this.RepAdvertList.DataSource = advert.GetAdvertisementsByPriority(10, 10, 6, false);
+    this.RepAdvertList.DataSource = advert.GetAdvertisementsByPriority(10, 10, shopFlagName.Length, false);
     this.RepAdvertList.DataBind();
 }
 
